@@ -41,6 +41,7 @@ public class ServiceRegistry : IServiceRegistry
 
 		// Query string serializers
 		services.AddScoped(typeof(Services.QueryString.IQueryStringSerializer<>), typeof(Services.QueryString.QueryStringSerializer<>));
+		services.AddScoped<Services.QueryString.IQueryStringSerializer, Services.QueryString.QueryStringSerializer>();
 
 		// Needed so IStringLocalizer can be resolved by the services registered here.
 		services.AddLocalization();

@@ -51,7 +51,7 @@ public class QueryStringSerializer: IQueryStringSerializer
 }
 
 
-public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>
+public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQueryStringSerializer
 {
 	public string Serialize(TItem item, string itemName = "")
 	{
