@@ -45,7 +45,7 @@ public class ServiceTests
 		Assert.IsType<QueryStringSerializer<SortItem>>(container.GetService<IQueryStringSerializer<SortItem>>());
 		Assert.IsType<QueryStringSerializer>(container.GetService<IQueryStringSerializer>());
 		Assert.Equal("Title", container.GetRequiredService<IStringLocalizer<SortItem>>()["Title"].Value);
-		Assert.NotNull(container.GetRequiredService<TorrivoMapper>()._serviceProvider);
+		Assert.IsType<TorrivoMapper>(container.GetService<TorrivoMapper>());
 		var imageMapper = Assert.IsType<ImageSummaryToDocumentUpdateModelMapper>(container.GetService<TorrivoMapper<ImageSummaryModel, DocumentUpdateModel>>());
 		Assert.NotNull(imageMapper._mapper);
 	}

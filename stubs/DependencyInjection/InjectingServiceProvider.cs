@@ -7,8 +7,9 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Torrivo.DependencyInjection;
 
 /// <summary>
-/// The container: built over a caller's service collection, it hands out the services of a Microsoft container, setting each [Inject] property first: an
-/// <see cref="IServiceProvider" /> property gets this container, any other a service from it.
+/// The container, built over a caller's service collection: it hands out the services of a
+/// Microsoft container, setting each [Inject] property first; an <see cref="IServiceProvider" />
+/// property gets this container, any other a service from it.
 /// </summary>
 public class InjectingServiceProvider : IServiceProvider
 {
@@ -36,4 +37,3 @@ public class InjectingServiceProvider : IServiceProvider
 		return service;
 	}
 }
-
