@@ -29,6 +29,7 @@ public class QueryStringSerializerTests
 		public RangeModel<int>? Range { get; set; }
 		public List<int> Numbers { get; set; } = new();
 		public List<Child> Children { get; set; } = new();
+		public string[]? Codes { get; set; }
 	}
 
 	private readonly IServiceProvider _container = TestContainer.Build();
@@ -46,9 +47,10 @@ public class QueryStringSerializerTests
 	public void Serialize_JoinsNestedNamesWithDots_IndexesLists_EscapesValues_LeavesNullsOut()
 	{
 		Item item = Sample();
+		item.Codes = new[] { "p", "q" };
 
 		Assert.Equal($"f.Text=a%20b%26c&f.Number=7&f.Id={item.Id}&f.Colour=Green&f.When=2024-01-05&f.Range.From=2"
-		             + "&f.Numbers[0]=4&f.Numbers[1]=5&f.Children[0].Name=x&f.Children[0].Count=1&f.Children[1].Name=y&f.Children[1].Count=0",
+		             + "&f.Numbers[0]=4&f.Numbers[1]=5&f.Children[0].Name=x&f.Children[0].Count=1&f.Children[1].Name=y&f.Children[1].Count=0&f.Codes[0]=p&f.Codes[1]=q",
 		             Serializer.Serialize(item, "f"));
 	}
 

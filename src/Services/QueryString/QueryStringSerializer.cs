@@ -110,7 +110,7 @@ public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQuery
 			// not parse back the same way on another locale.
 			parameters.Add(new KeyValuePair<string, string>(itemName, Uri.EscapeDataString(item.ToString())));
 		}
-		else if (itemType.IsGenericType && itemType.GetInterfaces().Contains(typeof(IEnumerable)))
+		else if ((itemType.IsGenericType || itemType.IsArray) && itemType.GetInterfaces().Contains(typeof(IEnumerable)))
 		{
 			IEnumerable enumerable = (IEnumerable)item;
 
