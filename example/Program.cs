@@ -33,50 +33,50 @@ services.AddTorrivoMapper<TagSummaryModel, Guid, SummaryModelToGuidMapper<TagSum
 IServiceProvider container = new InjectingServiceProvider(services);
 TorrivoMapper mapper = container.GetRequiredService<TorrivoMapper>();
 
-Console.WriteLine($"J1 localizer: {container.GetRequiredService<IStringLocalizer<EmailFilter>>()["Keywords"]}");
-Console.WriteLine($"J2 logo: {await container.GetRequiredService<ILogoProvider>().GetLogoSrc()}");
+Console.WriteLine($"localizer: {container.GetRequiredService<IStringLocalizer<EmailFilter>>()["Keywords"]}");
+Console.WriteLine($"logo: {await container.GetRequiredService<ILogoProvider>().GetLogoSrc()}");
 
 AddressModel address = new() { Address1 = "1 Main St", City = "Springfield", StateName = "North", State = new StateModel { Id = Guid.NewGuid() } };
 AddressUpdateModel addressUpdate = await mapper.Map(address, new AddressUpdateModel());
-Console.WriteLine($"J3 address: {addressUpdate.Address1}, {addressUpdate.City}, {addressUpdate.StateName}, state {addressUpdate.StateId}, country {addressUpdate.CountryId}");
+Console.WriteLine($"address: {addressUpdate.Address1}, {addressUpdate.City}, {addressUpdate.StateName}, state {addressUpdate.StateId}, country {addressUpdate.CountryId}");
 
 DocumentSummaryModel document = new() { Id = Guid.NewGuid(), NewModelId = Guid.NewGuid() };
 DocumentUpdateModel documentUpdate = await mapper.Map(document, new DocumentUpdateModel());
-Console.WriteLine($"J4 document: {documentUpdate.Id} new {documentUpdate.NewModelId}");
+Console.WriteLine($"document: {documentUpdate.Id} new {documentUpdate.NewModelId}");
 
 DocumentUpdateModel imageUpdate = await mapper.Map(new ImageSummaryModel { DocumentSummary = document }, new DocumentUpdateModel());
-Console.WriteLine($"J5 image: {imageUpdate.Id} new {imageUpdate.NewModelId}");
+Console.WriteLine($"image: {imageUpdate.Id} new {imageUpdate.NewModelId}");
 
 HtmlFragmentModel fragment = new() { Id = Guid.NewGuid(), Body = "<p>Hi</p>", Attachments = new() { document } };
 HtmlFragmentUpdateModel fragmentUpdate = await mapper.Map(fragment, new HtmlFragmentUpdateModel());
-Console.WriteLine($"J6 rich text: {fragmentUpdate.Body}, attachment {fragmentUpdate.Attachments![0].Id}");
+Console.WriteLine($"rich text: {fragmentUpdate.Body}, attachment {fragmentUpdate.Attachments![0].Id}");
 
 TagSummaryModel tag = new() { Id = Guid.NewGuid(), Name = "urgent" };
-Console.WriteLine($"J7 summary id: {await mapper.Map(tag, Guid.Empty)} (tag {tag.Id})");
+Console.WriteLine($"summary id: {await mapper.Map(tag, Guid.Empty)} (tag {tag.Id})");
 
 HttpResponseMessage response = new() { Content = new StringContent("file body") };
 response.Content.Headers.ContentDisposition = new ContentDispositionHeaderValue("attachment") { FileName = "\"report.txt\"" };
 DocumentDataModel download = await new HttpResponseMessageToDocumentDataMapper().Map(response);
-Console.WriteLine($"J8 download: {download.FileName}, {download.MimeType}, \"{new StreamReader(download.ContentStream!).ReadToEnd()}\"");
+Console.WriteLine($"download: {download.FileName}, {download.MimeType}, \"{new StreamReader(download.ContentStream!).ReadToEnd()}\"");
 
 List<OrderInfoFieldModel> options = container.GetRequiredService<IListItemOrderOptionsProvider<LoggedEmailSummaryModel>>().OrderFieldOptions();
-Console.WriteLine($"J9 sort options: {string.Join("; ", options.Select(o => o.DisplayName))}");
+Console.WriteLine($"sort options: {string.Join("; ", options.Select(o => o.DisplayName))}");
 
 EmailFilter filter = new() { Keywords = "a&b", Sent = new RangeModel<DateTime> { From = new DateTime(2024, 1, 5, 14, 30, 0) }, Tags = new() { tag } };
 string query = container.GetRequiredService<IQueryStringSerializer<EmailFilter>>().Serialize(filter, "filter");
-Console.WriteLine($"J10 query string: {query}");
+Console.WriteLine($"query string: {query}");
 
 EmailFilter parsed = container.GetRequiredService<IQueryStringSerializer<EmailFilter>>().Deserialize(query, "filter");
-Console.WriteLine($"J11 parsed: {parsed.Keywords}, {parsed.Sent!.From:s}, tag {parsed.Tags[0].Name}");
+Console.WriteLine($"parsed: {parsed.Keywords}, {parsed.Sent!.From:s}, tag {parsed.Tags[0].Name}");
 
 IQueryStringSerializer untyped = container.GetRequiredService<IQueryStringSerializer>();
-Console.WriteLine($"J12 untyped: {untyped.Serialize(tag)} back to {((TagSummaryModel)untyped.Deserialize(untyped.Serialize(tag), typeof(TagSummaryModel))).Name}");
+Console.WriteLine($"untyped: {untyped.Serialize(tag)} back to {((TagSummaryModel)untyped.Deserialize(untyped.Serialize(tag), typeof(TagSummaryModel))).Name}");
 
-Console.WriteLine($"J13 index page: {ContentUrlAnchorAttribute.IsOnType(typeof(FlaggedSummary))}, {ContentUrlAnchorAttribute.IsOnType(typeof(EmailFilter))}");
+Console.WriteLine($"index page: {ContentUrlAnchorAttribute.IsOnType(typeof(FlaggedSummary))}, {ContentUrlAnchorAttribute.IsOnType(typeof(EmailFilter))}");
 
-Console.WriteLine($"J14 rules: single value {new RangeModel<int> { From = 3, To = 3 }.IsSingleValue()}, order {new OrderInfoModel("SentAt", ListSortDirection.Descending).Fields[0].DisplayName}, deleted {new EntityListItem<TagSummaryModel>().IsDeleted}");
+Console.WriteLine($"rules: single value {new RangeModel<int> { From = 3, To = 3 }.IsSingleValue()}, order {new OrderInfoModel("SentAt", ListSortDirection.Descending).Fields[0].DisplayName}, deleted {new EntityListItem<TagSummaryModel>().IsDeleted}");
 
-Console.WriteLine($"J15 assemblies: {string.Join(", ", new Torrivo.Web.Shared.AssemblyRegistry().Assemblies.Select(a => a.GetName().Name))}; probed: {string.Join(", ", AssemblyProvider.ProbedAssemblies.Select(a => a.GetName().Name))}");
+Console.WriteLine($"assemblies: {string.Join(", ", new Torrivo.Web.Shared.AssemblyRegistry().Assemblies.Select(a => a.GetName().Name))}; probed: {string.Join(", ", AssemblyProvider.ProbedAssemblies.Select(a => a.GetName().Name))}");
 
 /// <summary>
 /// A caller's filter, with a nested range and a list of objects.
