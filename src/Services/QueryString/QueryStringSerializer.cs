@@ -99,9 +99,7 @@ public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQuery
 				stringFormat += dateTime.TimeOfDay.Seconds != 0 ? "THH:mm:ss" : "THH:mm";
 			}
 
-			string result = dateTime.ToString(stringFormat);
-			
-			parameters.Add(new KeyValuePair<string, string>(itemName, Uri.EscapeDataString(result)));
+			parameters.Add(new KeyValuePair<string, string>(itemName, Uri.EscapeDataString(dateTime.ToString(stringFormat))));
 		}
 		// primitives and nullable primitives
 		else if (itemType.IsValueType || itemType == typeof(string))
@@ -112,14 +110,10 @@ public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQuery
 		}
 		else if ((itemType.IsGenericType || itemType.IsArray) && itemType.GetInterfaces().Contains(typeof(IEnumerable)))
 		{
-			IEnumerable enumerable = (IEnumerable)item;
-
 			int index = 0;
-			foreach (object value in enumerable)
+			foreach (object value in (IEnumerable)item)
 			{
-				List<KeyValuePair<string, string>> queryParams =
-					GetQueryStringParametersImpl(value, $"{itemName}[{index}]");
-				parameters.AddRange(queryParams);
+				parameters.AddRange(GetQueryStringParametersImpl(value, $"{itemName}[{index}]"));
 				++index;
 			}
 		}
@@ -133,8 +127,7 @@ public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQuery
 					// The top-level properties have no prefix, and nested ones are joined with a
 					// dot, for example "Range.From".
 					string valueItemName = String.IsNullOrEmpty(itemName) ? propertyInfo.Name : itemName + "." + propertyInfo.Name;
-					List<KeyValuePair<string, string>> queryParams = GetQueryStringParametersImpl(value, valueItemName);
-					parameters.AddRange(queryParams);
+					parameters.AddRange(GetQueryStringParametersImpl(value, valueItemName));
 				}
 			}
 		}
@@ -232,7 +225,7 @@ public class QueryStringSerializer<TItem>: IQueryStringSerializer<TItem>, IQuery
 					}
 					else
 					{
-						ApplyComplexParameterToList(parameterString, trailingAccessor!, enumerableObject, listObjectType!, value);
+						ApplyComplexParameterToList(parameterString, trailingAccessor!, enumerableObject, listObjectType, value);
 					}
 
 				}
