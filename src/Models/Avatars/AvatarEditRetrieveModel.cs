@@ -7,7 +7,7 @@ namespace Torrivo.Web.Shared.Models.Avatars;
 public class AvatarEditRetrieveModel : AvatarModel, IEntityEditRetrieveModel
 {
 	public virtual Guid Id { get; set; }
-	public virtual Torrivo.Web.Shared.Models.Documents.DocumentSummaryModel? Document { get; set; }
+	public virtual DocumentSummaryModel? Document { get; set; }
 	/// <summary>
 	/// Read-only override that always comes from Document, so it is null when there is no document.
 	/// </summary>

@@ -11,7 +11,7 @@ public class AvatarUpdateModel : IEntityUpdateModel
 	/// Named AvatarType here, while the display model calls it Type.
 	/// </summary>
 	public virtual AvatarType AvatarType { get; set; }
-	public virtual Torrivo.Web.Shared.Models.Documents.DocumentUpdateModel? Document { get; set; }
+	public virtual DocumentUpdateModel? Document { get; set; }
 	public virtual string? ColourWebCode { get; set; }
 	public virtual string? Icon { get; set; }
 	public virtual string? SummaryCharacters { get; set; }
